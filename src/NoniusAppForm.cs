@@ -171,8 +171,8 @@ namespace NoniusCalibrationApp
             Update();
             Refresh();
             // The explicit Update and Refresh calls repaint the disabled form before the UI thread
-            // blocks in AutoCalibrate. ActiveForm is null if another application has focus.
-            ActiveForm.Update();
+            // blocks in AutoCalibrate. ActiveForm is null if no window of the program has focus.
+            ActiveForm?.Update();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -334,9 +334,9 @@ namespace NoniusCalibrationApp
                 Disconect();
                 return error;
             }
-            // The 28-byte buffer is decoded whole, so unused trailing bytes appear in the log as
-            // well. The returned length is not applied.
-            tBoxReport.AppendText("\r\n" + System.Text.Encoding.UTF8.GetString(interfaceVersion));
+            // Only the returned length of the 28-byte buffer is decoded, so no unused trailing
+            // bytes appear in the log.
+            tBoxReport.AppendText("\r\n" + System.Text.Encoding.UTF8.GetString(interfaceVersion, 0, (int)interfaceVersionLength));
 
             return error;
         }
