@@ -119,7 +119,8 @@ namespace NoniusCalibrationApp
         }
 
         #region Settings
-        // Each value is the combo index that the Settings tab shows and sends.
+        // Each value is what the Settings tab sends and shows: 0 or 1 for a check box, else the
+        // combo's index.
         public UInt32 ReadABZInversion(ref UInt32 invA, ref UInt32 invB, ref UInt32 invZ)
         {
             return RMUNet.RMU_ReadINVABZ(this.NoniusHandle, ref invA, ref invB, ref invZ);
