@@ -30,7 +30,7 @@ namespace NoniusCalibrationApp
         public Dictionary<string, NoniusParametersValue> dictGetNoniusParameters =
             new Dictionary<string, NoniusParametersValue>();
 
-        // MPC code -> number of magnetic periods
+        // CIBM code -> number of magnetic periods
         public Dictionary<uint, string> dictMagneticPeriods = new Dictionary<uint, string>()
         {
             { 0, "32" }, { 1, "64" }, { 2, "128" }

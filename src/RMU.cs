@@ -102,7 +102,7 @@ namespace NoniusCalibrationApp
 
                 // Get MagneticPeriodNumber
 
-                status += GetParameters((uint)MU_ParamEnum.eMU_MPC);
+                status += GetParameters((uint)MU_ParamEnum.eMU_CIBM);
                 // If no key matches, the description keeps whatever text it held before this loop.
                 foreach (KeyValuePair<uint, string> pair in dictMagneticPeriods)
                 {

@@ -255,7 +255,7 @@ namespace NoniusCalibrationApp
 
                     // Get MagneticPeriodNumber
 
-                    status += GetParameters((uint)MU150_ParamEnum.eMU150_MPC);
+                    status += GetParameters((uint)MU150_ParamEnum.eMU150_CIBM);
                     // If no key matches, the description keeps its previous text.
                     foreach (KeyValuePair<uint, string> pair in dictMagneticPeriods)
                     {

@@ -185,16 +185,18 @@ namespace NoniusCalibrationApp.Tests
             }
         }
 
-        [Fact]
-        public void EncoderInfoShowsTheParametersOfTheEncoder()
+        [Theory]
+        [InlineData("HARD_REV=2", "2.56 mm")]
+        [InlineData("HARD_REV=16", "3 mm")]
+        public void EncoderInfoShowsTheParametersOfTheEncoder(string revision, string sensor)
         {
-            using (var h = new Harness("LIN=1", "MPC=2"))
+            using (var h = new Harness(revision, "LIN=1", "CIBM=2"))
             {
                 h.Connect();
                 h.Menu("encoderInfoToolStripMenuItem");
                 string info = Assert.Single(h.Boxes);
                 Assert.Contains("Type of magnetic carrier is:  Radial", info);
-                Assert.Contains("Type of sensors is: 2.56 mm period", info);
+                Assert.Contains("Type of sensors is: " + sensor + " period", info);
                 Assert.Contains("Number of magnetic periods:  128", info);
                 Assert.Contains("Output signal on Port A:  BiSS-C", info);
                 Assert.Contains("Multiturn resolution:  16", info);
