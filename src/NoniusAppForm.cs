@@ -18,6 +18,7 @@ namespace NoniusCalibrationApp
         public NoniusBase NoniusID = new NoniusBase();
 
         public Thread positionThread;
+        private readonly object positionThreadLock = new object();
         private bool positionThreadAlive;
         private uint positionThreadError;
         private uint timeDelayPosRead;
@@ -76,8 +77,9 @@ namespace NoniusCalibrationApp
         private void butReadPosition_Click(object sender, EventArgs e)
         {
             // After a failed position read, the encoder revision is checked first. A missing or
-            // swapped encoder is then disconnected before polling restarts.
+            // swapped encoder is then disconnected, and polling does not restart.
             if (positionThreadError != 0) GetEncoderRevision();
+            if (!encoderConnectedStatus) return;
 
             ReadPosition();
         }
@@ -158,7 +160,8 @@ namespace NoniusCalibrationApp
             // The form is disabled for the whole blocking calibration so no other command reaches
             // the encoder during it. Enabled and the controls are restored afterwards.
             LockForm(sender, e);
-            AutoCalibrate();
+            try { AutoCalibrate(); }
+            catch (Exception ex) { tBoxReport.AppendText("\r\n" + ex); }
             Enabled = true;
             UnLockGUIEvents();
             Cursor.Current = Cursors.Default;
@@ -640,6 +643,9 @@ namespace NoniusCalibrationApp
                 // The thread is a background thread so it cannot keep the process alive after the
                 // form closes.
                 positionThread = new Thread(PositionThreadStart); positionThread.IsBackground = true;
+                // The flag is set before the thread starts, so a second click stops this thread
+                // instead of starting another one.
+                positionThreadAlive = true;
                 positionThread.Start();
             }
             else
@@ -651,9 +657,6 @@ namespace NoniusCalibrationApp
         private void PositionThreadStart()
         {
             uint error = 0;
-            // The flag is set inside the new thread. A second click that arrives before the thread
-            // runs can still see false and start another thread.
-            positionThreadAlive = true;
             try
             {
                 while (positionThreadAlive)
@@ -682,7 +685,13 @@ namespace NoniusCalibrationApp
                         // Errors are accumulated with +=, so any non-zero result stops the loop
                         // and is stored in positionThreadError. The next Read click then checks
                         // the encoder revision first.
-                        error += NoniusID.GetPosition();
+                        // The read runs under positionThreadLock and only while this thread is
+                        // still the position thread, so no read overlaps or follows an abort.
+                        lock (positionThreadLock)
+                        {
+                            if (positionThread != Thread.CurrentThread) break;
+                            error += NoniusID.GetPosition();
+                        }
 
                         position = DisplaySinTurnPosAs(NoniusID.STPosition);
                         RefreshTextBoxSinTurnPos(position);
@@ -750,11 +759,15 @@ namespace NoniusCalibrationApp
 
         private void PositionThreadAbort()
         {
-            // This only clears the flag. The worker finishes its current read and sleep before it
-            // exits, and nothing waits for it here.
-            if (positionThreadAlive)
+            // The flag ends the worker's loop. The thread is dropped under the lock that the
+            // worker's driver calls take, so once this returns the worker makes no further call.
+            lock (positionThreadLock)
             {
-                positionThreadAlive = false;
+                if (positionThreadAlive)
+                {
+                    positionThreadAlive = false;
+                }
+                positionThread = null;
             }
         }
 
@@ -774,7 +787,12 @@ namespace NoniusCalibrationApp
             else if (displayPosAs == "DEG")
             {// Displays singe-turn position in angle
                 uint resPower = 0;
-                NoniusID.GetSingleturnResolution(ref resPower);
+                // An aborted worker leaves the driver alone and shows no angle.
+                lock (positionThreadLock)
+                {
+                    if (positionThread != Thread.CurrentThread) return displayPosText;
+                    NoniusID.GetSingleturnResolution(ref resPower);
+                }
                 double angle = (double)position;
                 // The single-turn count spans 2^resPower steps per revolution, so angle = 360 *
                 // count / 2^resPower. For example, with resPower 12, count 1024 gives 360 * 1024 /

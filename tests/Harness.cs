@@ -78,8 +78,9 @@ namespace NoniusCalibrationApp.Tests
 
         public void Click(string name, bool wait = true)
         {
+            Thread running = Form.positionThread;
             ((Button)Show(name)).PerformClick();
-            if (wait) WaitIdle();
+            if (wait) WaitIdle(running);
         }
 
         public void Check(string name)
@@ -122,9 +123,12 @@ namespace NoniusCalibrationApp.Tests
             } while (!done());
         }
 
-        public void WaitIdle()
+        /// <summary>
+        /// Waits for the position thread, and for the one that ran before a stop dropped it.
+        /// </summary>
+        public void WaitIdle(Thread running = null)
         {
-            Pump(() => Form.positionThread == null || !Form.positionThread.IsAlive);
+            Pump(() => new[] { running, Form.positionThread }.All(thread => thread == null || !thread.IsAlive));
         }
 
         public void Dispose()

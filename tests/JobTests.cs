@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -87,6 +88,21 @@ namespace NoniusCalibrationApp.Tests
                 h.Click("butReadPosition");
                 Assert.Equal("Read Start", h.Get<Button>("butReadPosition").Text);
                 Assert.DoesNotContain("Error", h.Log);
+            }
+        }
+
+        [Fact]
+        public void ReadAfterAFailedReadDisconnectsAGoneEncoderAndDoesNotPoll()
+        {
+            using (var h = new Harness())
+            {
+                h.Connect();
+                // the encoder's interface goes away, so the first read fails
+                RMUNet.RMU_CloseInterface(h.Form.NoniusID.NoniusHandle);
+                h.Click("butReadPosition");
+                h.Click("butReadPosition");
+                Assert.Contains("Error during checking Encoder Revision", h.Log);
+                Assert.Single(Regex.Matches(h.Log, "Position reading"));
             }
         }
 
@@ -237,7 +253,11 @@ namespace NoniusCalibrationApp.Tests
             using (var h = new Harness())
             {
                 h.Connect();
+                h.Get<ComboBox>("cBoxPositionTimeDelay").Text = "10";
+                h.Click("butReadPosition", false);
                 h.Click("butDisconnect");
+                // the polling thread made no read on the closed connection
+                Assert.DoesNotContain("Position reading... Error", h.Log);
                 Assert.False(h.Get<Button>("butReadPosition").Enabled);
                 Assert.True(h.Get<Button>("butConnect").Enabled);
                 Assert.Equal(Color.Tomato, h.Get<Label>("labInterfaceConnectStatus").BackColor);
