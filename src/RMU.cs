@@ -16,11 +16,11 @@ namespace NoniusCalibrationApp
         /// </summary>
         public override UInt32 DetectEncoderInterface()
         {
-            String inter1 = "v";
-            String inter2 = "E201-9B v0.04 (Alpha sample)";
+            String interfaceMode = "v";
+            String interfaceVersion = "E201-9B v0.04 (Alpha sample)";
 
             NoniusHandle = RMUNet.new_RMU128_1SL();
-            return RMUNet.RMU_OpenInterface(this.NoniusHandle, inter1, inter2);
+            return RMUNet.RMU_OpenInterface(this.NoniusHandle, interfaceMode, interfaceVersion);
         }
 
         /// <summary>
@@ -62,10 +62,9 @@ namespace NoniusCalibrationApp
         /// </summary>
         public override UInt32 ReadEncoderRevision()
         {
-            UInt32 status = 0;
             UInt32 param = 0;
 
-            return status + RMUNet.RMU_ReadParams(this.NoniusHandle)
+            return RMUNet.RMU_ReadParams(this.NoniusHandle)
                 + RMUNet.RMU_GetParam(this.NoniusHandle, (UInt32)MU_ParamEnum.eMU_HARD_REV, ref param, ref hardRevision);
         }
 
@@ -242,12 +241,7 @@ namespace NoniusCalibrationApp
         public override UInt32 ReadDirectionOfRotation(ref UInt32 readRotAll
             , ref UInt32 readRotPos)
         {
-            UInt32 status;
-
-            status = RMUNet.RMU_ReadROTALL(this.NoniusHandle, ref readRotAll);
-
-            return status;
-
+            return RMUNet.RMU_ReadROTALL(this.NoniusHandle, ref readRotAll);
         }
 
         /// <summary>
@@ -257,11 +251,7 @@ namespace NoniusCalibrationApp
         public override UInt32 SetDirectionOfRotation(UInt32 readRotAll
             , UInt32 readRotPos)
         {
-            UInt32 status;
-
-            status = RMUNet.RMU_SetROTALL(this.NoniusHandle, readRotAll);
-           
-            return status;
+            return RMUNet.RMU_SetROTALL(this.NoniusHandle, readRotAll);
         }
 
         /// <summary>
@@ -270,8 +260,7 @@ namespace NoniusCalibrationApp
         /// </summary>
         public override UInt32 WriteToEEprom()
         {
-            const uint CMD_WRITE_ALL = (UInt32)MU_CommandEnum.eMU_CMD_WRITE_ALL;
-            return RMUNet.RMU_WriteCmdRegister(this.NoniusHandle, CMD_WRITE_ALL);
+            return RMUNet.RMU_WriteCmdRegister(this.NoniusHandle, (UInt32)MU_CommandEnum.eMU_CMD_WRITE_ALL);
         }
     }
 }

@@ -169,12 +169,11 @@ namespace NoniusCalibrationApp
             /// </summary>
             public override UInt32 DetectEncoderInterface()
             {
-                UInt32 status = 0;
-                String inter1 = "v";                //Old 0.01 sample manufac. mode; Now, No manufac mode for alfa sample, use normal mode "v";
-                String inter2 = "E201-9B v0.04 (Alpha sample)";
+                String interfaceMode = "v";         //Old 0.01 sample manufac. mode; Now, No manufac mode for alfa sample, use normal mode "v";
+                String interfaceVersion = "E201-9B v0.04 (Alpha sample)";
 
                 NoniusHandle = RMUNet.new_RMU150_1SL();
-                return status + RMUNet.RMU_OpenInterface(this.NoniusHandle, inter1, inter2);
+                return RMUNet.RMU_OpenInterface(this.NoniusHandle, interfaceMode, interfaceVersion);
             }
 
             public override UInt32 DetectNonius()
@@ -206,10 +205,9 @@ namespace NoniusCalibrationApp
             /// </summary>
             public override uint ReadEncoderRevision()
             {
-                UInt32 status = 0;
                 UInt32 param = 0;
 
-                return status + RMUNet.RMU_ReadParams(this.NoniusHandle)
+                return RMUNet.RMU_ReadParams(this.NoniusHandle)
                     + RMUNet.RMU_GetParam(this.NoniusHandle, (UInt32)MU150_ParamEnum.eMU150_HARD_REV, ref param, ref hardRevision);
             }
 
@@ -420,8 +418,7 @@ namespace NoniusCalibrationApp
             {
                 // Uses the command code from this generation's own enum. It has the same value, 1,
                 // as the older one.
-                const uint CMD_WRITE_ALL = (UInt32)MU150_CommandEnum.eMU150_CMD_WRITE_ALL;
-                return RMUNet.RMU_WriteCmdRegister(this.NoniusHandle, CMD_WRITE_ALL);
+                return RMUNet.RMU_WriteCmdRegister(this.NoniusHandle, (UInt32)MU150_CommandEnum.eMU150_CMD_WRITE_ALL);
             }
     }
 }
