@@ -793,7 +793,7 @@ namespace NoniusCalibrationApp
                     if (positionThread != Thread.CurrentThread) return displayPosText;
                     NoniusID.GetSingleturnResolution(ref resPower);
                 }
-                double angle = (double)position;
+                double angle = position;
                 // The single-turn count spans 2^resPower steps per revolution, so angle = 360 *
                 // count / 2^resPower. For example, with resPower 12, count 1024 gives 360 * 1024 /
                 // 4096 = 90.000 °. The shift is an int, so resPower must stay below 31.
